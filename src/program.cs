@@ -16,3 +16,35 @@ public class NamespaceCountAttribute : System.Attribute
 		this.NamespaceName = b;
 	}
 }
+
+/// <summary>
+/// Marks a unit's main class.
+/// </summary>
+public class OMIAttribute : System.Attribute
+{
+}
+
+/// <summary>
+/// Names the unit that an implementation class belongs to.
+/// </summary>
+public class UnitNameAttribute : System.Attribute
+{
+	public String name;
+	public UnitNameAttribute(String name)
+	{
+		this.name = name;
+	}
+}
+
+public static class Program
+{
+	/// <summary>
+	/// Starts the program with the main menu.
+	/// </summary>
+	[STAThread]
+	public static void Main()
+	{
+		Application.EnableVisualStyles();
+		Application.Run(new Unit1.Form1());
+	}
+}

@@ -6,6 +6,8 @@ namespace mine
 {
   public sealed partial class CityList : System.Collections.Generic.IEnumerable<city>, System.Collections.IEnumerable
   {
+    public city[] NullBasedArray;
+    public const int UpperIndex = 1000;
     public CityList() 
     {
       // Backing storage is zero-based with UpperIndex slots; callers use positions 1..UpperIndex.

@@ -58,4 +58,23 @@ public struct City_File
     System.Runtime.InteropServices.GCHandle.Alloc(name, System.Runtime.InteropServices.GCHandleType.Pinned);
   }
 }
+/// <summary>
+/// A city with one census: its name, population and the year of the census, as in City_File.
+/// </summary>
+public class city
+{
+  internal string name;
+  internal long population;
+  internal long year;
+  public void Initialize(string n, long p, long y)
+  {
+    name = n;
+    population = p;
+    year = y;
+  }
+  public string Get_name()
+  {
+    return name;
+  }
+}
 }

@@ -7,6 +7,13 @@ namespace mine
 {
 	public sealed partial class ProductList : IEnumerable, IEnumerable<product>
 	{
+		public product[] NullBasedArray;
+
+		/// <summary>
+		/// The number of slots; the Show screen's grid holds as many rows.
+		/// </summary>
+		public const Int32 UpperIndex = 1000;
+
 		public ProductList() => NullBasedArray = new product[UpperIndex];
 
 		/// <summary>

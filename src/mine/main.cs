@@ -211,6 +211,10 @@ else
 
   public sealed partial class MetrolineList : System.Collections.IEnumerable, System.Collections.Generic.IEnumerable<metroline>
   {
+    public metroline[] NullBasedArray;
+
+    public const int UpperIndex = 1000;
+
     public MetrolineList()
     {
       // The array holds UpperIndex slots and starts all null; the indexer maps position 1 to slot
