@@ -44,11 +44,12 @@ public class Form1 : Form
     }
     
     /// <summary>
-    /// Exit closes this menu instance.
+    /// Exit ends the program, also from a menu that a screen's Back opened while the first one is
+    /// only hidden.
     /// </summary>
     internal void button4_Click(object sender, EventArgs e)
     {
-        this.Close();
+        Application.Exit();
     }
     
     internal void InitializeComponent()

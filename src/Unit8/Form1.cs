@@ -129,14 +129,14 @@ namespace Unit8
         }
       }
       int _to2;
-      // When every year is equal the horizontal step would divide by zero, so no bars are drawn.
+      // When every year is equal there is no span of years to chart, so no bars are drawn.
       if (fdown == fup)
         MessageBox.Show("Одинаковые данные!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       else
       {
-        // Horizontal distance between bars. For a width of 838 and years 2000..2010 this is
-        // Round(83.8) - 15 = 69 px.
-        ticks = PABCSystem.PABCSystem.Round((pictureBox1.Width / (double)(fdown - fup))) - 15;
+        // Horizontal distance between bars, one slot a year so that the last bar stays in the
+        // picture. For a width of 838 and years 2000..2010 this is Round(76.2) - 15 = 61 px.
+        ticks = PABCSystem.PABCSystem.Round((pictureBox1.Width / (double)(fdown - fup + 1))) - 15;
         p = new Point(45, pictureBox1.Height - 15);
         pen1.Color = Color.Blue;
         _to2 = fdown;
