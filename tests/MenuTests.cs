@@ -6,8 +6,6 @@ public class MenuTests : Workspace
 {
 	static Unit1.Form1 VisibleMenu() => Application.OpenForms.OfType<Unit1.Form1>().Single(f => f.Visible);
 
-	static T Screen<T>() where T : Form => Application.OpenForms.OfType<T>().Single();
-
 	[Fact]
 	public void ScreensOpenFromTheMenuBackBringsAMenuAndExitEndsTheProgram()
 	{

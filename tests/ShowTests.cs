@@ -34,7 +34,7 @@ public class ShowTests : Workspace
 	{
 		var show = ShowOf(Catalogue);
 		show.button3_Click(null, null);
-		var search = Application.OpenForms.OfType<Unit5.Form1>().Single();
+		var search = Screen<Unit5.Form1>();
 		search.maskedTextBox1.Text = "4";
 		search.button3_Click(null, null);
 		Assert.Equal(new[] { "1|Editor|5/11/2019|Acme|4", "2|Paint|7/7/2021|Acme|2", "3|Tool|9/9/2018|Core|1" }, Rows(show.dataGridView1));
@@ -48,7 +48,7 @@ public class ShowTests : Workspace
 	{
 		var show = ShowOf(Catalogue.Take(2).ToArray());
 		show.button3_Click(null, null);
-		var search = Application.OpenForms.OfType<Unit5.Form1>().Single();
+		var search = Screen<Unit5.Form1>();
 		search.maskedTextBox1.Text = "3";
 		Assert.Equal(new[] { "Данные не найдены" }, Messages(() => search.button3_Click(null, null)));
 		Assert.Equal(new[] { "1|Editor|5/11/2019|Acme|4", "2|Game|1/2/2020|Bolt|16" }, Rows(show.dataGridView1));
@@ -62,7 +62,7 @@ public class ShowTests : Workspace
 	{
 		var show = ShowOf(Catalogue);
 		show.button4_Click(null, null);
-		var search = Application.OpenForms.OfType<Unit6.Form1>().Single();
+		var search = Screen<Unit6.Form1>();
 		Assert.Empty(SearchPeriod(search, "Acme", "2019", "2020"));
 		Assert.Equal(new[] { "1|Editor|5/11/2019|Acme|4", "2|Browser|10/10/2020|Acme|8" }, Rows(show.dataGridView1));
 	}
@@ -72,7 +72,7 @@ public class ShowTests : Workspace
 	{
 		var show = ShowOf(Catalogue);
 		show.button4_Click(null, null);
-		var search = Application.OpenForms.OfType<Unit6.Form1>().Single();
+		var search = Screen<Unit6.Form1>();
 		Assert.Equal(new[] { "Неверная форма записи года. Она должна включать только цифры!" }, SearchPeriod(search, "Acme", "2019", "20x0"));
 		Assert.Equal(new[] { "Данные не найдены" }, SearchPeriod(search, "Bolt", "2018", "2019"));
 		Assert.Equal(6, Rows(show.dataGridView1).Length);
@@ -94,7 +94,7 @@ public class ShowTests : Workspace
 	{
 		var show = ShowOf(Catalogue);
 		show.button6_Click(null, null);
-		var bmp = (Bitmap)Application.OpenForms.OfType<Unit8.Form1>().Single().pictureBox1.Image;
+		var bmp = (Bitmap)Screen<Unit8.Form1>().pictureBox1.Image;
 
 		bool Blue(int x, int y) => x >= 0 && x < bmp.Width && bmp.GetPixel(x, y).ToArgb() == Color.Blue.ToArgb();
 		var bars = Enumerable.Range(0, bmp.Width).Where(x => Blue(x, bmp.Height - 21) && !Blue(x - 1, bmp.Height - 21))

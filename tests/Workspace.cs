@@ -50,6 +50,11 @@ public abstract class Workspace : IDisposable
 	}
 
 	/// <summary>
+	/// The one open form of type T.
+	/// </summary>
+	protected static T Screen<T>() where T : Form => Application.OpenForms.OfType<T>().Single();
+
+	/// <summary>
 	/// Runs the action, closing each message box that it shows, and returns their texts.
 	/// </summary>
 	protected static List<string> Messages(Action action)
