@@ -20,7 +20,7 @@ public class DeleteTests : Workspace
 	}
 
 	[Fact]
-	public void DeleteLeavesTheFileAsItWasForAMissingRecordOrLettersInRam()
+	public void DeleteLeavesTheFileAsItWasForAMissingRecordOrRamThatIsNoNumber()
 	{
 		Add("Editor", "05/11/2019", "Acme", "4");
 		var before = File.ReadAllBytes("file.dat");
@@ -28,6 +28,8 @@ public class DeleteTests : Workspace
 		Assert.Equal(new[] { "Данные не найдены" }, Messages(() => Delete("Editor", "05/11/2019", "Acme", "8")));
 		Assert.Equal(new[] { "Неверная форма записи ОЗУ. Она должна включать только цифры!" },
 			Messages(() => Delete("Editor", "05/11/2019", "Acme", "4gb")));
+		Assert.Equal(new[] { "Неверная форма записи ОЗУ. Она должна включать только цифры!" },
+			Messages(() => Delete("Editor", "05/11/2019", "Acme", "4.5")));
 		Assert.Equal(before, File.ReadAllBytes("file.dat"));
 	}
 

@@ -18,6 +18,7 @@ public class MenuTests : Workspace
 		Screen<Unit3.Form1>().button2_Click(null, null);
 		VisibleMenu().button3_Click(null, null);
 		Screen<Unit4.Form1>().button1_Click(null, null);
+		Assert.Same(menu, Screen<Unit1.Form1>());
 
 		VisibleMenu().button4_Click(null, null);
 		// Takes the quit message that Exit posts, so that it does not end a later test's message box.

@@ -44,13 +44,15 @@ public class ShowTests : Workspace
 	}
 
 	[Fact]
-	public void RamSearchWithNoMatchKeepsTheGrid()
+	public void RamSearchWithNoMatchOrNoNumberKeepsTheGrid()
 	{
 		var show = ShowOf(Catalogue.Take(2).ToArray());
 		show.button3_Click(null, null);
 		var search = Screen<Unit5.Form1>();
 		search.maskedTextBox1.Text = "3";
 		Assert.Equal(new[] { "Данные не найдены" }, Messages(() => search.button3_Click(null, null)));
+		search.maskedTextBox1.Text = "3.5";
+		Assert.Equal(new[] { "Неверная форма записи ОЗУ. Она должна включать только цифры!" }, Messages(() => search.button3_Click(null, null)));
 		Assert.Equal(new[] { "1|Editor|5/11/2019|Acme|4", "2|Game|1/2/2020|Bolt|16" }, Rows(show.dataGridView1));
 	}
 
@@ -68,12 +70,13 @@ public class ShowTests : Workspace
 	}
 
 	[Fact]
-	public void DeveloperSearchRejectsLettersInAYearAndReportsNoMatch()
+	public void DeveloperSearchRejectsAYearThatIsNoNumberAndReportsNoMatch()
 	{
 		var show = ShowOf(Catalogue);
 		show.button4_Click(null, null);
 		var search = Screen<Unit6.Form1>();
 		Assert.Equal(new[] { "Неверная форма записи года. Она должна включать только цифры!" }, SearchPeriod(search, "Acme", "2019", "20x0"));
+		Assert.Equal(new[] { "Неверная форма записи года. Она должна включать только цифры!" }, SearchPeriod(search, "Acme", "20 19", "2020"));
 		Assert.Equal(new[] { "Данные не найдены" }, SearchPeriod(search, "Bolt", "2018", "2019"));
 		Assert.Equal(6, Rows(show.dataGridView1).Length);
 	}

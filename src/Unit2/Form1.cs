@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using mine;
 using Unit1;
@@ -78,7 +79,11 @@ public class Form1 : Form
                 return;
             }
         }
-        int memory = PABCSystem.PABCSystem.StrToInt(maskedTextBox4.Text);
+        if (!int.TryParse(maskedTextBox4.Text, out int memory))
+        {
+            MessageBox.Show("Неверная форма записи ОЗУ. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            return;
+        }
         // Name and developer are clipped to 40 characters.
         p.name = PABCSystem.PABCSystem.ClipShortString(name, 40);
         p.release = release;
@@ -100,11 +105,11 @@ public class Form1 : Form
     }
     
     /// <summary>
-    /// Returns to a new main menu instance and closes this screen.
+    /// Shows again the main menu that opened this screen and closes this screen.
     /// </summary>
     internal void button2_Click(object sender, EventArgs e)
     {
-        new Unit1.Form1().Show();
+        (Application.OpenForms.OfType<Unit1.Form1>().FirstOrDefault() ?? new Unit1.Form1()).Show();
         this.Close();
     }
     

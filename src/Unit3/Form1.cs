@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using PABCSystem;
 using mine;
@@ -43,7 +44,7 @@ namespace Unit3
 
 		internal void button2_Click(object sender, EventArgs e)
 		{
-			new Unit1.Form1().Show();
+			(Application.OpenForms.OfType<Unit1.Form1>().FirstOrDefault() ?? new Unit1.Form1()).Show();
 			Close();
 		}
 
@@ -87,8 +88,8 @@ namespace Unit3
 			str2 = maskedTextBox3.Text;
 			str4 = maskedTextBox4.Text;
 
-			// Only Latin and Cyrillic letters are rejected here; any other character goes on to
-			// StrToInt.
+			// Latin and Cyrillic letters are rejected here; any other text that is not a number is
+			// rejected where the value is read.
 			for (var i2 = 1; i2 <= Length(str4); i2 = checked(i2 + 1))
 			{
 				if (InSet(str4[i2 - 1], CreateSet(CreateObjDiapason('a', 'z'))) || InSet(str4[i2 - 1], CreateSet(CreateObjDiapason('A', 'Z'))) || InSet(str4[i2 - 1], CreateSet(CreateObjDiapason('а', 'я'))) || InSet(str4[i2 - 1], CreateSet(CreateObjDiapason('А', 'Я'))))
@@ -97,7 +98,11 @@ namespace Unit3
 					return;
 				}
 			}
-			num = StrToInt(maskedTextBox4.Text);
+			if (!int.TryParse(maskedTextBox4.Text, out num))
+			{
+				MessageBox.Show("Неверная форма записи ОЗУ. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+				return;
+			}
 
 			// Text is clipped to 40 characters, as when records are written back, so the
 			// comparison sees the stored form.

@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using System.Windows.Forms;
 using PABCSystem;
 using mine;
@@ -80,7 +81,7 @@ namespace Unit4
 				// Frees the shared array slots before returning to the main form.
 				mine.mine.products.NullBasedArray[i-1] = null;
 			}
-			new Unit1.Form1().Show();
+			(Application.OpenForms.OfType<Unit1.Form1>().FirstOrDefault() ?? new Unit1.Form1()).Show();
 			this.Close();
 		}
 

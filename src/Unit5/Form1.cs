@@ -21,11 +21,14 @@ namespace Unit5
       mine.date buffer = new mine.date();
       buffer.bc();
       bool Neok = false;
-      // An empty box does nothing. Any other text that is not a number goes straight to StrToInt.
+      // An empty box does nothing. Any other text that is not a number shows an error.
       if (!(maskedTextBox1.Text == ""))
       {
-        
-          k = PABCSystem.PABCSystem.StrToInt(maskedTextBox1.Text);
+          if (!int.TryParse(maskedTextBox1.Text, out k))
+          {
+            MessageBox.Show("Неверная форма записи ОЗУ. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            return;
+          }
           int _to = Unit5.n;
           index = 1;
           if (!(index > _to))

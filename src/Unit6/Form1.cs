@@ -37,7 +37,7 @@ namespace Unit6
           while (true)
           {
             // Rejects any Latin or Cyrillic letter in the start year. Other characters such as
-            // punctuation still reach StrToInt.
+            // punctuation are rejected below, where the years are read.
             if ((PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('a', 'z')})) || ((PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('A', 'Z')})) || PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('а', 'я')}))) || PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('А', 'Я')})))))
             {
               MessageBox.Show("Неверная форма записи года. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -71,8 +71,11 @@ namespace Unit6
           }
         }
         st = maskedTextBox1.Text;
-        time1 = PABCSystem.PABCSystem.StrToInt(maskedTextBox2.Text);
-        time2 = PABCSystem.PABCSystem.StrToInt(maskedTextBox3.Text);
+        if (!int.TryParse(maskedTextBox2.Text, out time1) || !int.TryParse(maskedTextBox3.Text, out time2))
+        {
+          MessageBox.Show("Неверная форма записи года. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+          return;
+        }
         int _to3 = Unit6.n;
         index = 1;
         if (!(index > _to3))

@@ -52,10 +52,12 @@ public struct City_File
     if (a.year != b.year) return true;
     return false;
   }
+  System.Runtime.InteropServices.GCHandle pinnedName;
   public void PinName() 
   {
-    // The handle is not stored, so it can never be freed here.
-    System.Runtime.InteropServices.GCHandle.Alloc(name, System.Runtime.InteropServices.GCHandleType.Pinned);
+    // The handle is kept, and the previous pin is freed before the name is pinned again.
+    if (pinnedName.IsAllocated) pinnedName.Free();
+    pinnedName = System.Runtime.InteropServices.GCHandle.Alloc(name, System.Runtime.InteropServices.GCHandleType.Pinned);
   }
 }
 /// <summary>

@@ -64,9 +64,12 @@ this.count = orig.count;
 			
 		}
 		
+		System.Runtime.InteropServices.GCHandle pinnedName;
+
 		public void PinName()
 		{
-			System.Runtime.InteropServices.GCHandle.Alloc(this.name, System.Runtime.InteropServices.GCHandleType.Pinned)            ;
+			if (this.pinnedName.IsAllocated) this.pinnedName.Free();
+			this.pinnedName = System.Runtime.InteropServices.GCHandle.Alloc(this.name, System.Runtime.InteropServices.GCHandleType.Pinned)            ;
 			
 		}
 		
