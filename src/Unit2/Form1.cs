@@ -47,9 +47,9 @@ public class Form1 : Form
         // Both records are created and initialised before any input is checked, so an early return
         // simply discards them.
         date release = default(date);
-        release.bc();
+        release.Normalize();
         Product_File p = default(Product_File);
-        p.be();
+        p.Normalize();
         
         // An empty field returns without a message; only a short date or a non-digit memory value
         // shows an error.

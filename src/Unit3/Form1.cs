@@ -54,11 +54,11 @@ namespace Unit3
 			string str1 = "";
 			string str2 = "";
 			date date_ = new date();
-			date_.bc();
+			date_.Normalize();
 			string str4 = "";
 			int num = 0;
 			mine.Product_File product = new mine.Product_File();
-			product.be();
+			product.Normalize();
 			bool flag = false;
 
 			// Any empty field cancels silently, with no message.
@@ -118,7 +118,7 @@ namespace Unit3
 			{
 				// Only the first matching record is removed; the break stops there even if equal
 				// records follow.
-				if (mine.mine.products.NullBasedArray[i1-1].Is_equally(product.bf()))
+				if (mine.mine.products.NullBasedArray[i1-1].Is_equally(product.Clone()))
 				{
 					flag = true;
 					// Later records shift left one slot and the freed last slot is nulled, so the

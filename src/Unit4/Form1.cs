@@ -43,7 +43,7 @@ namespace Unit4
 		public Form1()
 		{
 			date date0 = new date();
-			date0.bc();
+			date0.Normalize();
 
 			PreInitialize();
 			InitializeComponent();
@@ -88,7 +88,7 @@ namespace Unit4
 		internal void button2_Click(object sender, EventArgs e)
 		{
 			date date0 = new date();
-			date0.bc();
+			date0.Normalize();
 
 			// Redraws from the array already in memory; the file is not read again.
 			dataGridView1.Rows.Clear();
@@ -125,7 +125,7 @@ namespace Unit4
 			mine.product product;
 			date date0 = new date();
 
-			date0.bc();
+			date0.Normalize();
 
 			dataGridView1.Rows.Clear();
 			dataGridView1.RowCount = 1000;

@@ -19,7 +19,7 @@ namespace Unit5
       int k;
       int index;
       mine.date buffer = new mine.date();
-      buffer.bc();
+      buffer.Normalize();
       bool Neok = false;
       // An empty box does nothing. Any other text that is not a number shows an error.
       if (!(maskedTextBox1.Text == ""))

@@ -25,7 +25,7 @@ namespace Unit6
       int time2;
       bool Neok = false;
       mine.date buffer = new mine.date();
-      buffer.bc();
+      buffer.Normalize();
       // All three boxes must be filled. dj is always false, so it does not change the result.
       if (!((maskedTextBox1.Text == "") | ((dj || maskedTextBox2.Text == "") || (dj || maskedTextBox3.Text == ""))))
       {

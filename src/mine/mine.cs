@@ -12,9 +12,9 @@ namespace mine
 		public int year;
 
 		/// <summary>
-		/// A date holds no strings, so it is already complete; kept for the record's be().
+		/// A date holds no strings, so it is already complete; kept for the record's Normalize().
 		/// </summary>
-		public void bc()
+		public void Normalize()
 		{
 		}
 	}
@@ -32,20 +32,20 @@ namespace mine
 		/// <summary>
 		/// Gives the strings their empty value, like line_File.Normalize.
 		/// </summary>
-		public void be()
+		public void Normalize()
 		{
 			if (name == null) name = "";
 			if (company == null) company = "";
-			release.bc();
+			release.Normalize();
 		}
 
 		/// <summary>
 		/// Copies every field into a new record, like line_File.Clone.
 		/// </summary>
-		public Product_File bf()
+		public Product_File Clone()
 		{
 			Product_File Buffer = new Product_File();
-			Buffer.be();
+			Buffer.Normalize();
 			Buffer.name = name;
 			Buffer.release = release;
 			Buffer.company = company;
@@ -112,7 +112,7 @@ namespace mine
 		public static int input()
 		{
 			Product_File buffer = new Product_File();
-			buffer.be();
+			buffer.Normalize();
 			PABCSystem.PABCSystem.Assign(f, "file.dat");
 			PABCSystem.PABCSystem.Reset(f);
 			int n = PABCSystem.PABCSystem.FileSize(f);
