@@ -26,8 +26,6 @@ namespace PABCSystem
 
 		public static int Round(double x) => (int)Math.Round(x, MidpointRounding.AwayFromZero);
 
-		public static string bs(string s, int n) => s + n;
-
 		public static Diapason CreateObjDiapason(char low, char high) => new Diapason { low = low, high = high };
 
 		public static TypedSet CreateSet(params object[] elements) => new TypedSet { elements = elements };

@@ -75,7 +75,7 @@ namespace Unit5
                   // the top without gaps.
                   dataGridView1[0, j - 1].Value = PABCSystem.PABCSystem.IntToStr(j);
                   dataGridView1[1, j - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_name();
-                  dataGridView1[2, j - 1].Value = PABCSystem.PABCSystem.bs((PABCSystem.PABCSystem.bs((buffer.day + "/"), buffer.month) + "/"), buffer.year);
+                  dataGridView1[2, j - 1].Value = buffer.day + "/" + buffer.month + "/" + buffer.year;
                   dataGridView1[3, j - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_company_name();
                   dataGridView1[4, j - 1].Value = PABCSystem.PABCSystem.IntToStr(mine.mine.products.NullBasedArray[index - 1].Get_memory());
                   j++;

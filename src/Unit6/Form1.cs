@@ -123,7 +123,7 @@ namespace Unit6
                 dataGridView1[0, k - 1].Value = PABCSystem.PABCSystem.IntToStr(k);
                 dataGridView1[1, k - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_name();
                 // Date is shown as day/month/year, for example 5/3/2010.
-                dataGridView1[2, k - 1].Value = PABCSystem.PABCSystem.bs((PABCSystem.PABCSystem.bs((buffer.day + "/"), buffer.month) + "/"), buffer.year);
+                dataGridView1[2, k - 1].Value = buffer.day + "/" + buffer.month + "/" + buffer.year;
                 dataGridView1[3, k - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_company_name();
                 dataGridView1[4, k - 1].Value = PABCSystem.PABCSystem.IntToStr(mine.mine.products.NullBasedArray[index - 1].Get_memory());
                 k++;
