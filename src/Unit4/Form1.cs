@@ -53,7 +53,7 @@ namespace Unit4
 
 			// The grid has 1000 fixed rows and record i goes to row i-1, so only the first 1000
 			// records fit.
-			dataGridView1.RowCount = 1000;
+			dataGridView1.RowCount = ProductList.UpperIndex;
 			dataGridView1.ColumnCount = 5;
 
 			// Unit4.n is the shared record count that the other buttons and the search forms use.
@@ -92,7 +92,7 @@ namespace Unit4
 
 			// Redraws from the array already in memory; the file is not read again.
 			dataGridView1.Rows.Clear();
-			dataGridView1.RowCount = 1000;
+			dataGridView1.RowCount = ProductList.UpperIndex;
 			dataGridView1.ColumnCount = 5;
 			int num = Unit4.n;
 			for (int i = 1; i <= num; i = checked(i + 1))
@@ -128,7 +128,7 @@ namespace Unit4
 			date0.Normalize();
 
 			dataGridView1.Rows.Clear();
-			dataGridView1.RowCount = 1000;
+			dataGridView1.RowCount = ProductList.UpperIndex;
 			dataGridView1.ColumnCount = 5;
 			// Each pass takes the developer of the first remaining record, shows that developer's
 			// highest-memory record, then removes all of that developer's records; the loop ends

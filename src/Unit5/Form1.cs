@@ -58,7 +58,7 @@ namespace Unit5
             dataGridView1.Rows.Clear();
             // Uses the same fixed 1000-row, 5-column layout as the year search, since both fill
             // the same grid.
-            dataGridView1.RowCount = 1000;
+            dataGridView1.RowCount = mine.ProductList.UpperIndex;
             dataGridView1.ColumnCount = 5;
             int j = 1;
             int _to2 = Unit5.n;

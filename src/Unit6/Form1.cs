@@ -105,7 +105,7 @@ namespace Unit6
           dataGridView1.Rows.Clear();
           // The grid gets a fixed 1000 rows, so more than 1000 matches would run past the last
           // row. Rows left unused stay blank.
-          dataGridView1.RowCount = 1000;
+          dataGridView1.RowCount = mine.ProductList.UpperIndex;
           dataGridView1.ColumnCount = 5;
           k = 1;
           int _to4 = Unit6.n;
