@@ -50,16 +50,16 @@ namespace Unit3
 
 		internal void button1_Click(object sender, EventArgs e)
 		{
-			string str = "";
-			string str1 = "";
-			string str2 = "";
-			date date_ = new date();
-			date_.Normalize();
-			string str4 = "";
-			int num = 0;
+			string name = "";
+			string s = "";
+			string company = "";
+			date release = new date();
+			release.Normalize();
+			string m = "";
+			int memory = 0;
 			mine.Product_File product = new mine.Product_File();
 			product.Normalize();
-			bool flag = false;
+			bool found = false;
 
 			// Any empty field cancels silently, with no message.
 			if (maskedTextBox1.Text == "" || maskedTextBox2.Text == "" || maskedTextBox3.Text == "" || maskedTextBox4.Text == "")
@@ -67,12 +67,12 @@ namespace Unit3
 				return;
 			}
 
-			str = maskedTextBox1.Text;
-			str1 = maskedTextBox2.Text;
+			name = maskedTextBox1.Text;
+			s = maskedTextBox2.Text;
 
 			// With the "00/00/0000" mask, unfilled positions are left out of Text, so fewer than
 			// 10 characters means the date was not typed in full.
-			if (Length(str1) < 10)
+			if (Length(s) < 10)
 			{
 				MessageBox.Show("Неверная форма времени. Укажите полную дату!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
@@ -80,25 +80,25 @@ namespace Unit3
 
 			// The date is read from fixed dd/mm/yyyy positions: "05/11/2020" gives day 5, month
 			// 11, year 2020.
-			date_.day = StrToInt(str1[0].ToString() + str1[1].ToString());
-			date_.month = StrToInt(str1[3].ToString() + str1[4].ToString());
-			date_.year = StrToInt(str1[6].ToString() + str1[7].ToString() + str1[8].ToString() + str1[9].ToString());
+			release.day = StrToInt(s[0].ToString() + s[1].ToString());
+			release.month = StrToInt(s[3].ToString() + s[4].ToString());
+			release.year = StrToInt(s[6].ToString() + s[7].ToString() + s[8].ToString() + s[9].ToString());
 
 
-			str2 = maskedTextBox3.Text;
-			str4 = maskedTextBox4.Text;
+			company = maskedTextBox3.Text;
+			m = maskedTextBox4.Text;
 
 			// Latin and Cyrillic letters are rejected here; any other text that is not a number is
 			// rejected where the value is read.
-			for (var i2 = 1; i2 <= Length(str4); i2 = checked(i2 + 1))
+			for (var i = 1; i <= Length(m); i = checked(i + 1))
 			{
-				if (InSet(str4[i2 - 1], CreateSet(CreateObjDiapason('a', 'z'))) || InSet(str4[i2 - 1], CreateSet(CreateObjDiapason('A', 'Z'))) || InSet(str4[i2 - 1], CreateSet(CreateObjDiapason('а', 'я'))) || InSet(str4[i2 - 1], CreateSet(CreateObjDiapason('А', 'Я'))))
+				if (InSet(m[i - 1], CreateSet(CreateObjDiapason('a', 'z'))) || InSet(m[i - 1], CreateSet(CreateObjDiapason('A', 'Z'))) || InSet(m[i - 1], CreateSet(CreateObjDiapason('а', 'я'))) || InSet(m[i - 1], CreateSet(CreateObjDiapason('А', 'Я'))))
 				{
 					MessageBox.Show("Неверная форма записи ОЗУ. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 					return;
 				}
 			}
-			if (!int.TryParse(maskedTextBox4.Text, out num))
+			if (!int.TryParse(maskedTextBox4.Text, out memory))
 			{
 				MessageBox.Show("Неверная форма записи ОЗУ. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
 				return;
@@ -106,34 +106,34 @@ namespace Unit3
 
 			// Text is clipped to 40 characters, as when records are written back, so the
 			// comparison sees the stored form.
-			product.name = ClipShortString(str, 40);
-			product.release = date_;
-			product.company = ClipShortString(str2, 40);
-			product.memory = num;
+			product.name = ClipShortString(name, 40);
+			product.release = release;
+			product.company = ClipShortString(company, 40);
+			product.memory = memory;
 
 			Assign(mine.mine.f, "file.dat");
 			Reset(mine.mine.f);
-			int num1 = mine.mine.input();
-			for (var i1 = 1; i1 <= num1; i1 = checked(i1 + 1))
+			int n = mine.mine.input();
+			for (var i = 1; i <= n; i = checked(i + 1))
 			{
 				// Only the first matching record is removed; the break stops there even if equal
 				// records follow.
-				if (mine.mine.products.NullBasedArray[i1-1].Is_equally(product.Clone()))
+				if (mine.mine.products.NullBasedArray[i-1].Is_equally(product.Clone()))
 				{
-					flag = true;
+					found = true;
 					// Later records shift left one slot and the freed last slot is nulled, so the
-					// first num1 slots stay filled in order.
-					for (var i3 = i1; i3 <= checked(num1 - 1); i3 = checked(i3 + 1))
+					// first n slots stay filled in order.
+					for (var j = i; j <= checked(n - 1); j = checked(j + 1))
 					{
-						mine.mine.products.NullBasedArray[i3-1] = mine.mine.products.NullBasedArray[checked(i3 + 1)-1];
+						mine.mine.products.NullBasedArray[j-1] = mine.mine.products.NullBasedArray[checked(j + 1)-1];
 					}
-					mine.mine.products.NullBasedArray[num1-1] = null;
-					num1 = checked(num1 - 1);
+					mine.mine.products.NullBasedArray[n-1] = null;
+					n = checked(n - 1);
 					break;
 				}
 			}
 			// When nothing matched, return before Rewrite so the file is left as it was.
-			if (flag)
+			if (found)
 			{
 				MessageBox.Show("Данные успешно удалены", "Информация", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
 			}
@@ -147,14 +147,14 @@ namespace Unit3
 			// Rewrite empties the file, then the remaining records are written back in order,
 			// reusing product as the buffer; each slot is nulled once written.
 			Rewrite(mine.mine.f);
-			for (int i1 = 1; i1 <= num1; i1 = checked(i1 + 1))
+			for (int i = 1; i <= n; i = checked(i + 1))
 			{
-				product.name = ClipShortString(mine.mine.products.NullBasedArray[i1-1].Get_name(), 40);
-				product.company = ClipShortString(mine.mine.products.NullBasedArray[i1-1].Get_company_name(), 40);
-				product.memory = mine.mine.products.NullBasedArray[i1-1].Get_memory();
-				product.release = mine.mine.products.NullBasedArray[i1-1].Get_release_date();
+				product.name = ClipShortString(mine.mine.products.NullBasedArray[i-1].Get_name(), 40);
+				product.company = ClipShortString(mine.mine.products.NullBasedArray[i-1].Get_company_name(), 40);
+				product.memory = mine.mine.products.NullBasedArray[i-1].Get_memory();
+				product.release = mine.mine.products.NullBasedArray[i-1].Get_release_date();
 				Write(mine.mine.f, new object[1] { product });
-				mine.mine.products.NullBasedArray[i1-1] = null;
+				mine.mine.products.NullBasedArray[i-1] = null;
 			}
 			CloseFile(mine.mine.f);
 			maskedTextBox1.Text = "";
