@@ -42,8 +42,8 @@ namespace Unit4
 
 		public Form1()
 		{
-			date date0 = new date();
-			date0.Normalize();
+			date release = new date();
+			release.Normalize();
 
 			PreInitialize();
 			InitializeComponent();
@@ -60,10 +60,10 @@ namespace Unit4
 			Unit4.n = mine.mine.input();
 			for (int i = 1; i <= Unit4.n; i = checked(i + 1))
 			{
-				date0 = mine.mine.products.NullBasedArray[i-1].Get_release_date();
+				release = mine.mine.products.NullBasedArray[i-1].Get_release_date();
 				dataGridView1[0,i-1].Value = IntToStr(i);
 				dataGridView1[1,i-1].Value = mine.mine.products.NullBasedArray[i-1].Get_name();
-				dataGridView1[2,i-1].Value = IntToStr(date0.day) + "/" + IntToStr(date0.month) + "/" + IntToStr(date0.year);
+				dataGridView1[2,i-1].Value = IntToStr(release.day) + "/" + IntToStr(release.month) + "/" + IntToStr(release.year);
 				dataGridView1[3,i-1].Value = mine.mine.products.NullBasedArray[i-1].Get_company_name();
 				dataGridView1[4,i-1].Value = IntToStr(mine.mine.products.NullBasedArray[i-1].Get_memory());
 			}
@@ -87,20 +87,19 @@ namespace Unit4
 
 		internal void button2_Click(object sender, EventArgs e)
 		{
-			date date0 = new date();
-			date0.Normalize();
+			date release = new date();
+			release.Normalize();
 
 			// Redraws from the array already in memory; the file is not read again.
 			dataGridView1.Rows.Clear();
 			dataGridView1.RowCount = ProductList.UpperIndex;
 			dataGridView1.ColumnCount = 5;
-			int num = Unit4.n;
-			for (int i = 1; i <= num; i = checked(i + 1))
+			for (int i = 1; i <= Unit4.n; i = checked(i + 1))
 			{
-				date0 = mine.mine.products.NullBasedArray[i-1].Get_release_date();
+				release = mine.mine.products.NullBasedArray[i-1].Get_release_date();
 				dataGridView1[0,i-1].Value = IntToStr(i);
 				dataGridView1[1,i-1].Value = mine.mine.products.NullBasedArray[i-1].Get_name();
-				dataGridView1[2,i-1].Value = IntToStr(date0.day) + "/" + IntToStr(date0.month) + "/" + IntToStr(date0.year);
+				dataGridView1[2,i-1].Value = IntToStr(release.day) + "/" + IntToStr(release.month) + "/" + IntToStr(release.year);
 				dataGridView1[3,i-1].Value = mine.mine.products.NullBasedArray[i-1].Get_company_name();
 				dataGridView1[4,i-1].Value = IntToStr(mine.mine.products.NullBasedArray[i-1].Get_memory());
 			}
@@ -119,13 +118,12 @@ namespace Unit4
 
 		internal void button5_Click(object sender, EventArgs e)
 		{
-			bool flag = true;
-			string str = "";
-			int num1, num2, num3;
+			string company = "";
+			int last, j, memory;
 			mine.product product;
-			date date0 = new date();
+			date release = new date();
 
-			date0.Normalize();
+			release.Normalize();
 
 			dataGridView1.Rows.Clear();
 			dataGridView1.RowCount = ProductList.UpperIndex;
@@ -139,23 +137,22 @@ namespace Unit4
 				{
 					break;
 				}
-				str = mine.mine.products.NullBasedArray[0].Get_company_name();
-				num3 = mine.mine.products.NullBasedArray[0].Get_memory();
+				company = mine.mine.products.NullBasedArray[0].Get_company_name();
+				memory = mine.mine.products.NullBasedArray[0].Get_memory();
 				product = mine.mine.products.NullBasedArray[0];
-				int num4 = Unit4.n;
-				for (int i1 = 1; i1 <= num4; i1 = checked(i1 + 1))
+				for (int i1 = 1; i1 <= Unit4.n; i1 = checked(i1 + 1))
 				{
 					// Strict < keeps the earliest record when memory values tie.
-					if (num3 < mine.mine.products.NullBasedArray[i1-1].Get_memory() & flag & str == mine.mine.products.NullBasedArray[i1-1].Get_company_name())
+					if (memory < mine.mine.products.NullBasedArray[i1-1].Get_memory() & company == mine.mine.products.NullBasedArray[i1-1].Get_company_name())
 					{
 						product = mine.mine.products.NullBasedArray[i1-1];
-						num3 = mine.mine.products.NullBasedArray[i1-1].Get_memory();
+						memory = mine.mine.products.NullBasedArray[i1-1].Get_memory();
 					}
 				}
-				date0 = product.Get_release_date();
+				release = product.Get_release_date();
 				dataGridView1[0,i-1].Value = IntToStr(i);
 				dataGridView1[1,i-1].Value = product.Get_name();
-				dataGridView1[2,i-1].Value = IntToStr(date0.day) + "/" + IntToStr(date0.month) + "/" + IntToStr(date0.year);
+				dataGridView1[2,i-1].Value = IntToStr(release.day) + "/" + IntToStr(release.month) + "/" + IntToStr(release.year);
 				dataGridView1[3,i-1].Value = product.Get_company_name();
 				dataGridView1[4,i-1].Value = IntToStr(product.Get_memory());
 				int i2 = 1;
@@ -163,23 +160,23 @@ namespace Unit4
 				// shifted into slot i2.
 				while (i2 <= Unit4.n)
 				{
-					if (!(str == mine.mine.products.NullBasedArray[i2-1].Get_company_name()))
+					if (!(company == mine.mine.products.NullBasedArray[i2-1].Get_company_name()))
 					{
 						i2 = checked(i2 + 1);
 						continue;
 					}
-					num1 = checked(Unit4.n - 1);
-					num2 = i2;
-					if (num2 <= num1)
+					last = checked(Unit4.n - 1);
+					j = i2;
+					if (j <= last)
 					{
 						while (true)
 						{
-							mine.mine.products.NullBasedArray[num2-1] = mine.mine.products.NullBasedArray[checked(num2 + 1)-1];
-							if (num2 >= num1)
+							mine.mine.products.NullBasedArray[j-1] = mine.mine.products.NullBasedArray[checked(j + 1)-1];
+							if (j >= last)
 							{
 								break;
 							}
-							num2 = checked(num2 + 1);
+							j = checked(j + 1);
 						}
 					}
 					mine.mine.products.NullBasedArray[Unit4.n-1] = null;
