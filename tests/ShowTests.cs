@@ -36,7 +36,7 @@ public class ShowTests : Workspace
 		show.button3_Click(null, null);
 		var search = Screen<Unit5.Form1>();
 		search.maskedTextBox1.Text = "4";
-		search.button3_Click(null, null);
+		search.button1_Click(null, null);
 		Assert.Equal(new[] { "1|Editor|5/11/2019|Acme|4", "2|Paint|7/7/2021|Acme|2", "3|Tool|9/9/2018|Core|1" }, Rows(show.dataGridView1));
 
 		show.button2_Click(null, null);
@@ -50,14 +50,14 @@ public class ShowTests : Workspace
 		show.button3_Click(null, null);
 		var search = Screen<Unit5.Form1>();
 		search.maskedTextBox1.Text = "3";
-		Assert.Equal(new[] { "Данные не найдены" }, Messages(() => search.button3_Click(null, null)));
+		Assert.Equal(new[] { "Данные не найдены" }, Messages(() => search.button1_Click(null, null)));
 		search.maskedTextBox1.Text = "3.5";
-		Assert.Equal(new[] { "Неверная форма записи ОЗУ. Она должна включать только цифры!" }, Messages(() => search.button3_Click(null, null)));
+		Assert.Equal(new[] { "Неверная форма записи ОЗУ. Она должна включать только цифры!" }, Messages(() => search.button1_Click(null, null)));
 		Assert.Equal(new[] { "1|Editor|5/11/2019|Acme|4", "2|Game|1/2/2020|Bolt|16" }, Rows(show.dataGridView1));
 	}
 
 	static List<string> SearchPeriod(Unit6.Form1 search, string developer, string first, string last) =>
-		Messages(() => Fill(search, developer, first, last).button3_Click(null, null));
+		Messages(() => Fill(search, developer, first, last).button1_Click(null, null));
 
 	[Fact]
 	public void DeveloperSearchListsTheirProductsBetweenTheYearsInclusive()

@@ -14,13 +14,13 @@ namespace Unit5
     /// <summary>
     /// Searches by required RAM and lists every product for which Is_enough_memory(k) holds.
     /// </summary>
-    internal void button3_Click(object sender, EventArgs e)
+    internal void button1_Click(object sender, EventArgs e)
     {
       int k;
       int index;
       mine.date buffer = new mine.date();
       buffer.Normalize();
-      bool Neok = false;
+      bool found = false;
       // An empty box does nothing. Any other text that is not a number shows an error.
       if (!(maskedTextBox1.Text == ""))
       {
@@ -29,9 +29,8 @@ namespace Unit5
             MessageBox.Show("Неверная форма записи ОЗУ. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
             return;
           }
-          int _to = Unit5.n;
           index = 1;
-          if (!(index > _to))
+          if (!(index > Unit5.n))
           {
             while (true)
             {
@@ -39,17 +38,17 @@ namespace Unit5
               // grid refresh.
               if (mine.mine.products.NullBasedArray[index - 1].Is_enough_memory(k))
               {
-                Neok = true;
+                found = true;
                 break;
               }
-              if (!(index < _to))
+              if (!(index < Unit5.n))
               {
                 break;
               }
               index++;
             }
           }
-          if (!Neok)
+          if (!found)
           {
             MessageBox.Show("Данные не найдены", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           }
@@ -61,9 +60,8 @@ namespace Unit5
             dataGridView1.RowCount = mine.ProductList.UpperIndex;
             dataGridView1.ColumnCount = 5;
             int j = 1;
-            int _to2 = Unit5.n;
             index = 1;
-            if (!(index > _to2))
+            if (!(index > Unit5.n))
             {
               while (true)
               {
@@ -80,7 +78,7 @@ namespace Unit5
                   dataGridView1[4, j - 1].Value = PABCSystem.PABCSystem.IntToStr(mine.mine.products.NullBasedArray[index - 1].Get_memory());
                   j++;
                 }
-                if (!(index < _to2))
+                if (!(index < Unit5.n))
                 {
                   break;
                 }
@@ -115,7 +113,7 @@ namespace Unit5
       this.button1.TabIndex = 18;
       this.button1.Text = "Ввод";
       this.button1.UseVisualStyleBackColor = true;
-      this.button1.Click += new EventHandler(this.button3_Click);
+      this.button1.Click += new EventHandler(this.button1_Click);
       // 
       // maskedTextBox1
       // 
@@ -146,7 +144,7 @@ namespace Unit5
     
     /// <summary>
     /// Keeps a reference to the caller's grid and stores the product count in Unit5.n for
-    /// button3_Click to use.
+    /// button1_Click to use.
     /// </summary>
     public Form1(ref DataGridView data, int num)
     {

@@ -14,36 +14,34 @@ namespace Unit6
     /// <summary>
     /// Searches by developer name and a year range, then fills the shared grid with every match.
     /// </summary>
-    internal void button3_Click(object sender, EventArgs e)
+    internal void button1_Click(object sender, EventArgs e)
     {
-      bool dj = false;
-      string str = "";
+      string yearText = "";
       int index;
       int k;
-      string st = "";
-      int time1;
-      int time2;
-      bool Neok = false;
+      string developer = "";
+      int firstYear;
+      int lastYear;
+      bool found = false;
       mine.date buffer = new mine.date();
       buffer.Normalize();
-      // All three boxes must be filled. dj is always false, so it does not change the result.
-      if (!((maskedTextBox1.Text == "") | ((dj || maskedTextBox2.Text == "") || (dj || maskedTextBox3.Text == ""))))
+      // All three boxes must be filled.
+      if (!((maskedTextBox1.Text == "") | ((maskedTextBox2.Text == "") || (maskedTextBox3.Text == ""))))
       {
-        str = maskedTextBox2.Text;
-        int _to = PABCSystem.PABCSystem.Length(str);
+        yearText = maskedTextBox2.Text;
         index = 1;
-        if (!(index > _to))
+        if (!(index > PABCSystem.PABCSystem.Length(yearText)))
         {
           while (true)
           {
             // Rejects any Latin or Cyrillic letter in the start year. Other characters such as
             // punctuation are rejected below, where the years are read.
-            if ((PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('a', 'z')})) || ((PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('A', 'Z')})) || PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('а', 'я')}))) || PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('А', 'Я')})))))
+            if ((PABCSystem.PABCSystem.InSet(yearText[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('a', 'z')})) || ((PABCSystem.PABCSystem.InSet(yearText[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('A', 'Z')})) || PABCSystem.PABCSystem.InSet(yearText[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('а', 'я')}))) || PABCSystem.PABCSystem.InSet(yearText[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('А', 'Я')})))))
             {
               MessageBox.Show("Неверная форма записи года. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
               return;
             }
-            if (!(index < _to))
+            if (!(index < PABCSystem.PABCSystem.Length(yearText)))
             {
               break;
             }
@@ -51,52 +49,50 @@ namespace Unit6
           }
         }
         // Runs the same letter check on the end year.
-        str = maskedTextBox3.Text;
-        int _to2 = PABCSystem.PABCSystem.Length(str);
+        yearText = maskedTextBox3.Text;
         index = 1;
-        if (!(index > _to2))
+        if (!(index > PABCSystem.PABCSystem.Length(yearText)))
         {
           while (true)
           {
-            if ((PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('a', 'z')})) || ((PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('A', 'Z')})) || PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('а', 'я')}))) || PABCSystem.PABCSystem.InSet(str[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('А', 'Я')})))))
+            if ((PABCSystem.PABCSystem.InSet(yearText[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('a', 'z')})) || ((PABCSystem.PABCSystem.InSet(yearText[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('A', 'Z')})) || PABCSystem.PABCSystem.InSet(yearText[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('а', 'я')}))) || PABCSystem.PABCSystem.InSet(yearText[index - 1], PABCSystem.PABCSystem.CreateSet(new object[] {PABCSystem.PABCSystem.CreateObjDiapason('А', 'Я')})))))
             {
               MessageBox.Show("Неверная форма записи года. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
               return;
             }
-            if (!(index < _to2))
+            if (!(index < PABCSystem.PABCSystem.Length(yearText)))
             {
               break;
             }
             index++;
           }
         }
-        st = maskedTextBox1.Text;
-        if (!int.TryParse(maskedTextBox2.Text, out time1) || !int.TryParse(maskedTextBox3.Text, out time2))
+        developer = maskedTextBox1.Text;
+        if (!int.TryParse(maskedTextBox2.Text, out firstYear) || !int.TryParse(maskedTextBox3.Text, out lastYear))
         {
           MessageBox.Show("Неверная форма записи года. Она должна включать только цифры!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
           return;
         }
-        int _to3 = Unit6.n;
         index = 1;
-        if (!(index > _to3))
+        if (!(index > Unit6.n))
         {
           while (true)
           {
             // The first pass only checks whether there is at least one match, so the grid keeps
             // its old contents when nothing is found.
-            if (mine.mine.products.NullBasedArray[index - 1].Is_released_in_period(st, time1, time2))
+            if (mine.mine.products.NullBasedArray[index - 1].Is_released_in_period(developer, firstYear, lastYear))
             {
-              Neok = true;
+              found = true;
               break;
             }
-            if (!(index < _to3))
+            if (!(index < Unit6.n))
             {
               break;
             }
             index++;
           }
         }
-        if (!Neok)
+        if (!found)
         {
           MessageBox.Show("Данные не найдены", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
         }
@@ -108,13 +104,12 @@ namespace Unit6
           dataGridView1.RowCount = mine.ProductList.UpperIndex;
           dataGridView1.ColumnCount = 5;
           k = 1;
-          int _to4 = Unit6.n;
           index = 1;
-          if (!(index > _to4))
+          if (!(index > Unit6.n))
           {
             while (true)
             {
-              if (mine.mine.products.NullBasedArray[index - 1].Is_released_in_period(st, time1, time2))
+              if (mine.mine.products.NullBasedArray[index - 1].Is_released_in_period(developer, firstYear, lastYear))
               {
                 buffer = mine.mine.products.NullBasedArray[index - 1].Get_release_date();
 
@@ -128,7 +123,7 @@ namespace Unit6
                 dataGridView1[4, k - 1].Value = PABCSystem.PABCSystem.IntToStr(mine.mine.products.NullBasedArray[index - 1].Get_memory());
                 k++;
               }
-              if (!(index < _to4))
+              if (!(index < Unit6.n))
               {
                 break;
               }
@@ -242,7 +237,7 @@ namespace Unit6
       this.button1.TabIndex = 30;
       this.button1.Text = "Ввод";
       this.button1.UseVisualStyleBackColor = true;
-      this.button1.Click += new EventHandler(this.button3_Click);
+      this.button1.Click += new EventHandler(this.button1_Click);
       // 
       // label1
       // 
