@@ -106,42 +106,39 @@ namespace Unit8
       graph.DrawLine(pen1, 20, (pictureBox1.Height - 20), pictureBox1.Width, (pictureBox1.Height - 20));
       // Both bounds start from the first product, so the array must hold at least one item even
       // when n is 0.
-      int fup = mine.mine.products.NullBasedArray[0].Get_release_date().year;
-      int fdown = mine.mine.products.NullBasedArray[0].Get_release_date().year;
+      int firstYear = mine.mine.products.NullBasedArray[0].Get_release_date().year;
+      int lastYear = mine.mine.products.NullBasedArray[0].Get_release_date().year;
       int ticks;
-      int _to = Unit8.n;
       i = 1;
-      if (!(i > _to))
+      if (!(i > Unit8.n))
       {
-        // The loop ends up with fup as the earliest release year and fdown as the latest among the
-        // first n products.
+        // The loop ends up with firstYear as the earliest release year and lastYear as the latest
+        // among the first n products.
         while (true)
         {
-          if (mine.mine.products.NullBasedArray[i - 1].Get_release_date().year < fup)
-            fup = mine.mine.products.NullBasedArray[i - 1].Get_release_date().year;
-          if (mine.mine.products.NullBasedArray[i - 1].Get_release_date().year > fdown)
-            fdown = mine.mine.products.NullBasedArray[i - 1].Get_release_date().year;
-          if (!(i < _to))
+          if (mine.mine.products.NullBasedArray[i - 1].Get_release_date().year < firstYear)
+            firstYear = mine.mine.products.NullBasedArray[i - 1].Get_release_date().year;
+          if (mine.mine.products.NullBasedArray[i - 1].Get_release_date().year > lastYear)
+            lastYear = mine.mine.products.NullBasedArray[i - 1].Get_release_date().year;
+          if (!(i < Unit8.n))
           {
             break;
           }
           i++;
         }
       }
-      int _to2;
       // When every year is equal there is no span of years to chart, so no bars are drawn.
-      if (fdown == fup)
+      if (lastYear == firstYear)
         MessageBox.Show("Одинаковые данные!", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Hand);
       else
       {
         // Horizontal distance between bars, one slot a year so that the last bar stays in the
         // picture. For a width of 838 and years 2000..2010 this is Round(76.2) - 15 = 61 px.
-        ticks = PABCSystem.PABCSystem.Round((pictureBox1.Width / (double)(fdown - fup + 1))) - 15;
+        ticks = PABCSystem.PABCSystem.Round((pictureBox1.Width / (double)(lastYear - firstYear + 1))) - 15;
         p = new Point(45, pictureBox1.Height - 15);
         pen1.Color = Color.Blue;
-        _to2 = fdown;
-        i = fup;
-        if (!(i > _to2))
+        i = firstYear;
+        if (!(i > lastYear))
         {
           while (true)
           {
@@ -154,7 +151,7 @@ namespace Unit8
             brush1.Color = Color.Black;
             graph.DrawString(PABCSystem.PABCSystem.IntToStr(i), myFont, brush1, p);
             p.X += ticks;
-            if (!(i < _to2))
+            if (!(i < lastYear))
             {
               break;
             }
