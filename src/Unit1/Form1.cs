@@ -21,25 +21,19 @@ public class Form1 : Form
     
     internal void button1_Click(object sender, EventArgs e)
     {
-        Unit2.Form1 ff2;
-        ff2 = new Unit2.Form1();
-        ff2.Show();
+        new Unit2.Form1().Show();
         this.Hide();
     }
     
     internal void button2_Click(object sender, EventArgs e)
     {
-        Unit3.Form1 ff3;
-        ff3 = new Unit3.Form1();
-        ff3.Show();
+        new Unit3.Form1().Show();
         this.Hide();
     }
     
     internal void button3_Click(object sender, EventArgs e)
     {
-        Unit4.Form1 ff4;
-        ff4 = new Unit4.Form1();
-        ff4.Show();
+        new Unit4.Form1().Show();
         this.Hide();
     }
     
