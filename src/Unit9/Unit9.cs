@@ -15,8 +15,8 @@ namespace Unit9
             string s;
             int k = 0;
             int i;
-            bool obn = false;
-            string write;
+            bool found = false;
+            string text;
             // Empty input is ignored silently, with no message.
             if (maskedTextBox1.Text != "")
             {
@@ -26,12 +26,12 @@ namespace Unit9
                 for (i = 1; i <= Unit9.CityCount; i++)
                     if (s == mine.mine.cities[i].Get_name())
                     {
-                        obn = true;
+                        found = true;
                         break;
                     }
                 // First pass only tests presence so the error shows without counting; an exact,
                 // case-sensitive match is required.
-                if (!obn)
+                if (!found)
                     MessageBox.Show("Данные не найдены", "Ошибка", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 else
                 {
@@ -42,9 +42,9 @@ namespace Unit9
                         if (s == mine.mine.cities[i].Get_name())
                             k += 1;
                     }
-                    write = "Количество проведенных переписей населения в городе " + s + " равно: " + 
+                    text = "Количество проведенных переписей населения в городе " + s + " равно: " + 
                     PABCSystem.PABCSystem.IntToStr(k);
-                    MessageBox.Show(write, "Информация",
+                    MessageBox.Show(text, "Информация",
                        MessageBoxButtons.OK, MessageBoxIcon.Information);
                 }
             }
