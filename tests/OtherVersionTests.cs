@@ -77,7 +77,7 @@ public class OtherVersionTests : Workspace
 		var products = new ProductList();
 		products[ProductList.UpperIndex] = new product();
 		Assert.Same(products[ProductList.UpperIndex], products.NullBasedArray[ProductList.UpperIndex - 1]);
-		Assert.True(ProductList.op_Equality(products.Clone(), products));
-		Assert.True(ProductList.op_Inequality(new ProductList { [1] = new product() }, products));
+		Assert.True(products.Clone() == products);
+		Assert.True(new ProductList { [1] = new product() } != products);
 	}
 }

@@ -34,13 +34,13 @@ namespace mine
 		
 		public System.Collections.Generic.IEnumerator<product> GetEnumerator() => (NullBasedArray as System.Collections.Generic.IEnumerable<product>).GetEnumerator();
 
-		public static bool op_Equality(ProductList left, ProductList right)
+		public static bool operator ==(ProductList left, ProductList right)
 		{
-			// Elements are compared as objects, so this checks reference identity. Null lists
+			// product has no == of its own, so this checks reference identity. Null lists
 			// throw NullReferenceException.
 			for (Int32 e = 0; e < UpperIndex; ++e)
 			{
-				if ((object)left.NullBasedArray[e] != (object)right.NullBasedArray[e])
+				if (left.NullBasedArray[e] != right.NullBasedArray[e])
 				{
 					return false;
 				}
@@ -48,11 +48,11 @@ namespace mine
 			return true;
 		}
 
-		public static bool op_Inequality(ProductList left, ProductList right)
+		public static bool operator !=(ProductList left, ProductList right)
 		{
 			for (Int32 e = 0; e < UpperIndex; ++e)
 			{
-				if ((object)left.NullBasedArray[e] != (object)right.NullBasedArray[e])
+				if (left.NullBasedArray[e] != right.NullBasedArray[e])
 				{
 					return true;
 				}
