@@ -172,9 +172,7 @@ NormalizeName();
 
     public string Get_name()
     {
-      var s = ""            ;
-      s = this.name            ;
-      return s            ;
+      return name;
     }
 
     public int Get_year()
@@ -249,7 +247,7 @@ internal metroline this[int param]
 
     System.Collections.IEnumerator System.Collections.IEnumerable.GetEnumerator()
     {
-      return ((System.Collections.IEnumerable)this.NullBasedArray).GetEnumerator();
+      return this.NullBasedArray.GetEnumerator();
     }
 
     public System.Collections.Generic.IEnumerator<metroline> GetEnumerator()
