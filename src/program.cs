@@ -10,10 +10,10 @@ public class NamespaceCountAttribute : System.Attribute
 	/// <summary>
 	/// The count comes first and the name second, the reverse of the field order.
 	/// </summary>
-	public NamespaceCountAttribute(Int32 a, String b)
+	public NamespaceCountAttribute(Int32 count, String namespaceName)
 	{
-		this.count = a;
-		this.NamespaceName = b;
+		this.count = count;
+		this.NamespaceName = namespaceName;
 	}
 }
 
