@@ -18,8 +18,8 @@ namespace Unit5
     {
       int k;
       int index;
-      mine.date buffer = new mine.date();
-      buffer.Normalize();
+      mine.date release = new mine.date();
+      release.Normalize();
       bool found = false;
       // An empty box does nothing. Any other text that is not a number shows an error.
       if (!(maskedTextBox1.Text == ""))
@@ -67,13 +67,13 @@ namespace Unit5
               {
                 if (mine.mine.products.NullBasedArray[index - 1].Is_enough_memory(k))
                 {
-                  buffer = mine.mine.products.NullBasedArray[index - 1].Get_release_date();
+                  release = mine.mine.products.NullBasedArray[index - 1].Get_release_date();
 
                   // j counts the matches from 1 and picks the row, so results fill the grid from
                   // the top without gaps.
                   dataGridView1[0, j - 1].Value = PABCSystem.PABCSystem.IntToStr(j);
                   dataGridView1[1, j - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_name();
-                  dataGridView1[2, j - 1].Value = buffer.day + "/" + buffer.month + "/" + buffer.year;
+                  dataGridView1[2, j - 1].Value = release.day + "/" + release.month + "/" + release.year;
                   dataGridView1[3, j - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_company_name();
                   dataGridView1[4, j - 1].Value = PABCSystem.PABCSystem.IntToStr(mine.mine.products.NullBasedArray[index - 1].Get_memory());
                   j++;

@@ -18,13 +18,13 @@ namespace Unit6
     {
       string yearText = "";
       int index;
-      int k;
+      int j;
       string developer = "";
       int firstYear;
       int lastYear;
       bool found = false;
-      mine.date buffer = new mine.date();
-      buffer.Normalize();
+      mine.date release = new mine.date();
+      release.Normalize();
       // All three boxes must be filled.
       if (!((maskedTextBox1.Text == "") | ((maskedTextBox2.Text == "") || (maskedTextBox3.Text == ""))))
       {
@@ -103,7 +103,7 @@ namespace Unit6
           // row. Rows left unused stay blank.
           dataGridView1.RowCount = mine.ProductList.UpperIndex;
           dataGridView1.ColumnCount = 5;
-          k = 1;
+          j = 1;
           index = 1;
           if (!(index > Unit6.n))
           {
@@ -111,17 +111,17 @@ namespace Unit6
             {
               if (mine.mine.products.NullBasedArray[index - 1].Is_released_in_period(developer, firstYear, lastYear))
               {
-                buffer = mine.mine.products.NullBasedArray[index - 1].Get_release_date();
+                release = mine.mine.products.NullBasedArray[index - 1].Get_release_date();
 
-                // k is the 1-based number of the match, and row k-1 receives it. Matches are
+                // j is the 1-based number of the match, and row j-1 receives it. Matches are
                 // placed one after another with no gaps, unlike index.
-                dataGridView1[0, k - 1].Value = PABCSystem.PABCSystem.IntToStr(k);
-                dataGridView1[1, k - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_name();
+                dataGridView1[0, j - 1].Value = PABCSystem.PABCSystem.IntToStr(j);
+                dataGridView1[1, j - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_name();
                 // Date is shown as day/month/year, for example 5/3/2010.
-                dataGridView1[2, k - 1].Value = buffer.day + "/" + buffer.month + "/" + buffer.year;
-                dataGridView1[3, k - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_company_name();
-                dataGridView1[4, k - 1].Value = PABCSystem.PABCSystem.IntToStr(mine.mine.products.NullBasedArray[index - 1].Get_memory());
-                k++;
+                dataGridView1[2, j - 1].Value = release.day + "/" + release.month + "/" + release.year;
+                dataGridView1[3, j - 1].Value = mine.mine.products.NullBasedArray[index - 1].Get_company_name();
+                dataGridView1[4, j - 1].Value = PABCSystem.PABCSystem.IntToStr(mine.mine.products.NullBasedArray[index - 1].Get_memory());
+                j++;
               }
               if (!(index < Unit6.n))
               {
